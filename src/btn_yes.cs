@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class btn_yes : MonoBehaviour {
+	
+	
+	void OnMouseDown(){
+		Application.Quit();
+		
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class scrollObject : SwipeScript{
+	
+	public override void OnSwipeUp() {
+		// One world unit per swipe, measured from the current position, so it is still valid
+		// mid-glide.
+		NewPotision = transform.position + Vector3.up;
+	}
+	
+	public override void OnSwipeDown() {
+		NewPotision = transform.position + Vector3.down;
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class startmanager : MonoBehaviour {
+
+	void Start () {
+		// Hides the ad banner when the start scene begins.
+		Admob.hideBanner ();
+	
+	}
+}
