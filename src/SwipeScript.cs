@@ -8,19 +8,19 @@ public class SwipeScript : MonoBehaviour
 	private bool isSwipe = false;
 	private float minSwipeDist = 50.0f;
 	private float maxSwipeTime = 0.5f;
-	protected Vector3 NewPotision;
+	protected Vector3 NewPosition;
 	
 	void Start()
 	{
-		 NewPotision = transform.position;
+		 NewPosition = transform.position;
 	}
 	
 	void Update ()
 	{
-		// Eases toward NewPotision each frame, so a swipe glides the object rather than jumping
+		// Eases toward NewPosition each frame, so a swipe glides the object rather than jumping
 		// it; the factor of 10 scales with frame time.
 		transform.position = Vector3.Lerp(
-			transform.position,NewPotision,
+			transform.position,NewPosition,
 			10.0f * Time.deltaTime);
 		
 		if (Input.touchCount > 0)

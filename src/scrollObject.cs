@@ -5,10 +5,10 @@ public class scrollObject : SwipeScript{
 	public override void OnSwipeUp() {
 		// One world unit per swipe, measured from the current position, so it is still valid
 		// mid-glide.
-		NewPotision = transform.position + Vector3.up;
+		NewPosition = transform.position + Vector3.up;
 	}
 	
 	public override void OnSwipeDown() {
-		NewPotision = transform.position + Vector3.down;
+		NewPosition = transform.position + Vector3.down;
 	}
 }
