@@ -40,7 +40,7 @@ public class xmlBehavier : MonoBehaviour {
 	void OnMouseDown(){
 		// Opens the store page for the advert currently shown.
 		Application.OpenURL ("https://play.google.com/store/apps/details?id=" +
-		                     "" + url [currentFrame]);
+		                     url [currentFrame]);
 
 	}
 }
